@@ -112,15 +112,7 @@ public class ClickObject : MonoBehaviour
             txtState.text = "OFF";
             return;
         }
-        // A successful login that switched accounts still shows OFF.
-        if (result.isSwitchAccount)
-        {
-            txtState.text = "OFF";
-        }
-        else
-        {
-            txtState.text = "ON";
-        }
+        txtState.text = "ON";
     }
 	public void OnGetParameters()
 	{
