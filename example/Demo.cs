@@ -27,8 +27,8 @@ public static class Demo
 		Text txtState = GameObject.Find("TxtState").GetComponent<Text>();
 		for (string line; (line = Console.ReadLine()) != null; )
 		{
-			GameObject clicked = GameObject.Find(line);
-			if (clicked != null && clicked.GetComponent<Button>() != null) clicked.GetComponent<Button>().onClick.Invoke();
+			Button clicked = GameObject.Find(line)?.GetComponent<Button>();
+			if (clicked != null) clicked.onClick.Invoke();
 			Engine.Frame(1, line == "Escape" ? KeyCode.Escape : (KeyCode?)null);
 			Console.WriteLine("TxtState: " + txtState.text + " | Banner: " + clickObject.BannerBtn.transform.GetChild(0).GetComponent<Text>().text + " | Evaluation active: " + clickObject.Evaluation.activeSelf);
 		}
