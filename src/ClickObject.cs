@@ -23,8 +23,8 @@ public class ClickObject : MonoBehaviour
 		payBtn.onClick.AddListener(() => {
 			OnPayClick();
 		});
-		Button Evaluation = GameObject.Find("Evaluation").GetComponent<Button>();
-		Evaluation.onClick.AddListener(() => {
+		Button evaluationBtn = GameObject.Find("Evaluation").GetComponent<Button>();
+		evaluationBtn.onClick.AddListener(() => {
 			OnEvaluationClick();
 		});
 		IntersBtn = GameObject.Find("Inters").GetComponent<Button>();
