@@ -14,7 +14,7 @@ public class ClickObject : MonoBehaviour
 	{
 		txtState = GameObject.Find("TxtState").GetComponent<Text>();
 		PayText = GameObject.Find("PayText").GetComponent<Text>();
-		ASCSDKInterface.Instance.OnPriceData = new ASCSDKInterface.PriceData(OnGetParameters);
+		ASCSDKInterface.Instance.OnPriceData = OnGetParameters;
 		Button loginBtn = GameObject.Find("BtnLogin").GetComponent<Button>();
 		loginBtn.onClick.AddListener(() => {
 			OnLoginClick();
