@@ -154,7 +154,7 @@ public class ClickObject : MonoBehaviour
 			// The counter goes up before it is sent, so the first interstitial passes "4" because
 			// it starts at 3.
 			level_index++;
-			ASCSDKInterface.Instance.ShowInters(string.Empty + level_index);
+			ASCSDKInterface.Instance.ShowInters(level_index.ToString());
 		}
 	}
 	void OnshowVideo()
