@@ -92,18 +92,18 @@ public class ClickObject : MonoBehaviour
 	}
 	void SubmitGameDataAfferent(int type)
 	{
-		ASCExtraGameData Entry = new ASCExtraGameData();
-		Entry.dataType = type;
-		Entry.roleID = "role01";
-		Entry.roleName = "role01";
-		Entry.roleLevel = "10";
-		Entry.serverID = 1;
-		Entry.serverName = "asc";
-		Entry.moneyNum = 1;
+		ASCExtraGameData gameData = new ASCExtraGameData();
+		gameData.dataType = type;
+		gameData.roleID = "role01";
+		gameData.roleName = "role01";
+		gameData.roleLevel = "10";
+		gameData.serverID = 1;
+		gameData.serverName = "asc";
+		gameData.moneyNum = 1;
 		// Only the current second is sent, as "0" to "59".
-		Entry.roleCreateTime = System.DateTime.Now.Second.ToString();
-		Entry.roleLevelUpTime = System.DateTime.Now.Second.ToString();
-		ASCSDKInterface.Instance.SubmitGameData(Entry);
+		gameData.roleCreateTime = System.DateTime.Now.Second.ToString();
+		gameData.roleLevelUpTime = System.DateTime.Now.Second.ToString();
+		ASCSDKInterface.Instance.SubmitGameData(gameData);
 	}
 	void OnLoginSuc(ASCLoginResult result)
     {
